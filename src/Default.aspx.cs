@@ -19,7 +19,7 @@ public partial class Default2 : System.Web.UI.Page
     public void submit_Click(object sender , EventArgs e)
     {
         SqlConnection WaitlistDB = new SqlConnection();
-        WaitlistDB.ConnectionString = "Data Source=sqlhost.example\\WAITLIST;Initial Catalog=new_waitlist;User Id=sa;Password=<password>";
+        WaitlistDB.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["WaitlistDB"].ConnectionString;
 
         // The closing parenthesis of the column list separates it from VALUES, so no space is
         // needed where the two strings join. Each column pairs with the @-parameter in the same
