@@ -43,11 +43,16 @@ public partial class Default2 : System.Web.UI.Page
 
         WaitlistDB.Open();
 
-        WaitlistEntritis.ExecuteNonQuery();
-
-        // The connection is closed before the redirect, because Response.Redirect ends the
-        // response and nothing after it runs.
-        WaitlistDB.Close();
+        try
+        {
+            WaitlistEntritis.ExecuteNonQuery();
+        }
+        finally
+        {
+            // The connection is closed before the redirect, because Response.Redirect ends the
+            // response and nothing after it runs.
+            WaitlistDB.Close();
+        }
 
         Response.Redirect("http://waitlist.example/waitlistr.html");
 
